@@ -1,0 +1,3 @@
+public class Constant {
+	public const string LAST_LEVEL_PLAYED = "LAST_LEVEL_PLAYED";
+}
