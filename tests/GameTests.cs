@@ -41,6 +41,7 @@ public class GameTests {
 		Input.touches = new[] { new Touch { position = new Vector2(6, 7), phase = TouchPhase.Began } };
 		scene.SendMessage("Update");
 		Input.touches[0].phase = TouchPhase.Moved;
+		Input.touches[0].position.y = 8;
 		scene.SendMessage("Update");
 		Assert.Equal(new[] { new Vector2(3, 4), new Vector2(6, 7) }, reported);
 	}
