@@ -25,11 +25,11 @@ public class InputTouch : MonoBehaviour {
             {
                 // Only the first finger counts, and only in the frame it begins, so a held or
                 // moved touch never fires again.
-                Touch tocuhI = Input.GetTouch(0);
+                Touch touch = Input.GetTouch(0);
                 //sea el primer toque y a su vez el primer dedo
-                if ( tocuhI.phase == TouchPhase.Began)
+                if ( touch.phase == TouchPhase.Began)
                 {
-                    Vector2 posicion = tocuhI.position;
+                    Vector2 posicion = touch.position;
                     // With no subscriber the event is null, so raising it unchecked would throw.
                     if (OnTouchScreen != null)
                         OnTouchScreen(posicion);
