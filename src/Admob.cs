@@ -24,17 +24,13 @@ public class Admob : MonoBehaviour {
 		return new GoogleMobileAds.Api.AdRequest.Builder().Build();
 	}
 	private void RequestBanner() {
-		string adUnitId = idBanner;
-
-		bannerView = new GoogleMobileAds.Api.BannerView(adUnitId, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
+		bannerView = new GoogleMobileAds.Api.BannerView(idBanner, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
 
 		bannerView.LoadAd (CreateAdRequest());
 		bannerView.Show ();
 	}
 	public void RequestInterstitial(){
-		string adUnitId = idInterstitial;
-
-		interstitial = new GoogleMobileAds.Api.InterstitialAd(adUnitId);
+		interstitial = new GoogleMobileAds.Api.InterstitialAd(idInterstitial);
 		interstitial.LoadAd(CreateAdRequest());
 	}
 	public void ShowInterstitial(){
